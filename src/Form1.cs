@@ -17,7 +17,7 @@ namespace MMOBrother
         private System.Windows.Forms.Button buttonmmostation;
         private System.Windows.Forms.Button buttonchocosimu;
         private int ver = 110;
-		string[] BBSURL = new string[]{"http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=105",
+		public string[] BBSURL = new string[]{"http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=105",
 									   "http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=292",
 									   "",
 									   "http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=387",
@@ -30,7 +30,7 @@ namespace MMOBrother
 									   "http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=649",
 									   "",
 									   "http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=291"};
-		string[] BBSName = new string[]{"雑談",
+		public string[] BBSName = new string[]{"雑談",
 									   "ノージャンル",
 									   "",
 									   "イベント",
