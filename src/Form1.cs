@@ -775,7 +775,8 @@ namespace MMOBrother
 				{
 					string cbef = ncontent[i].ToString().Substring(0,int.Parse(HTMLRancax[HTMLRancax.Count-j-1].ToString()));
 					string caft = ncontent[i].ToString().Substring(int.Parse(HTMLRancay[HTMLRancay.Count-j-1].ToString()));
-					ncontent[i] = cbef + "<A href=\"#" + HTMLRanca[j] + "\">>>" + HTMLRanca[j] + "</a>" + caft;
+					string anca = ncontent[i].ToString().Substring(cbef.Length+2,ncontent[i].ToString().Length-cbef.Length-caft.Length-2);
+					ncontent[i] = cbef + "<A href=\"#" + anca + "\">>>" + anca + "</a>" + caft;
 				}
 				
 				whtml += "<body><dl>";
@@ -1046,7 +1047,9 @@ namespace MMOBrother
 		{
 			if(AccessBBSURLdef != null)
 			{
-				HTMLSource = HTMLDL(AccessBBSURLdef);
+				this.BBSpeag=0;
+				AccessBBSURL = AccessBBSURLdef;
+				HTMLSource = HTMLDL(AccessBBSURL);
 				ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
 				ThreadListUpd();
 				this.SListPage.Text = "ページ:0";

@@ -34,6 +34,7 @@ namespace MMOBrother.Tests
 		[TearDown]
 		public void CloseMainWindow()
 		{
+			foreach (Form owned in form1.OwnedForms) owned.Dispose();
 			form1.Dispose();
 			Environment.CurrentDirectory = home;
 			Directory.Delete(work, true);
@@ -77,6 +78,13 @@ namespace MMOBrother.Tests
 		protected ListView Threads
 		{
 			get { return Field<ListView>(form1, "SList"); }
+		}
+
+		protected string Row(int row)
+		{
+			string text = "";
+			foreach (ListViewItem.ListViewSubItem item in Threads.Items[row].SubItems) text += item.Text + "|";
+			return text;
 		}
 
 		protected void OpenThread(int board, int row)
