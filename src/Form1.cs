@@ -230,7 +230,7 @@ namespace MMOBrother
 			NGID.Clear();
             NGWord.Clear();
 			NGCote.Clear();
-            StreamReader sr = new StreamReader(filename, Encoding.Default);
+            StreamReader sr = new StreamReader(filename, Encoding.GetEncoding("shift_jis"));
 			int sortif = 5;
             while (sr.Peek() >= 0)
             {
@@ -328,7 +328,7 @@ namespace MMOBrother
 		//Option読み込み
 		public void OptionLoad(string filename)
 		{
-			StreamReader sr2 = new StreamReader(filename, Encoding.Default);
+			StreamReader sr2 = new StreamReader(filename, Encoding.GetEncoding("shift_jis"));
 			int sortif = 5;
             while (sr2.Peek() >= 0)
             {
@@ -376,7 +376,7 @@ namespace MMOBrother
 			RFavoritesx.Clear();
 			RFavoritesURL.Clear();
 			RFavoritesName.Clear();
-			StreamReader sr3 = new StreamReader(filename, Encoding.Default);
+			StreamReader sr3 = new StreamReader(filename, Encoding.GetEncoding("shift_jis"));
 			string readline;
             while (sr3.Peek() >= 0)
             {
@@ -1199,7 +1199,7 @@ namespace MMOBrother
 			int URLActNoF = AccessURLdef.LastIndexOf("=");
 			int URLBBSNoF = AccessURLdef.IndexOf("=");
 			this.Threadnumber = int.Parse(AccessURLdef.Substring(URLActNoF+1));
-			this.BBSnumber = int.Parse(AccessURLdef.Substring(URLBBSNoF+1,3));
+			this.BBSnumber = int.Parse(AccessURLdef.Substring(URLBBSNoF+1,AccessURLdef.IndexOf("&")-URLBBSNoF-1));
 			surename = RFavoritesName[selected].ToString();
 			ResBoxThreadName.Text = "スレッド名:" + surename;
 			string HTMLRSource = HTMLDL(AccessURL);

@@ -156,7 +156,7 @@ namespace MMOBrother
 			NGID.Clear();
 			NGWord.Clear();
 			NGCote.Clear();
-			StreamReader sr = new StreamReader(filename,Encoding.Default);
+			StreamReader sr = new StreamReader(filename,Encoding.GetEncoding("shift_jis"));
 			// 5 matches no section, so any lines before the first header are ignored.
 			int l = 5;
 			for(;;)
@@ -187,7 +187,7 @@ namespace MMOBrother
 
 		public void OptionLoad(string filename)
 		{
-			StreamReader sr = new StreamReader(filename,Encoding.Default);
+			StreamReader sr = new StreamReader(filename,Encoding.GetEncoding("shift_jis"));
 
 			int l = 5;
 			for(;;)
@@ -221,7 +221,7 @@ namespace MMOBrother
 			RFavoritesURL.Clear();
 			RFavoritesName.Clear();
 			int c = 0;
-			StreamReader sr = new StreamReader(filename,Encoding.Default);
+			StreamReader sr = new StreamReader(filename,Encoding.GetEncoding("shift_jis"));
 			for(;;)
 			{
 				string inputl = sr.ReadLine();
