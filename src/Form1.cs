@@ -910,11 +910,11 @@ namespace MMOBrother
 		{
 			if(BBSList.SelectedItem != null)
 			{
-				this.BBScount = BBSList.SelectedIndex;
-				AccessBBSURLdef = BBSURL[BBScount];
-				this.BBSnumber = BBSnumberlist[BBScount];
-				if(AccessBBSURLdef != "")
+				if(BBSURL[BBSList.SelectedIndex] != "")
 				{
+					this.BBScount = BBSList.SelectedIndex;
+					AccessBBSURLdef = BBSURL[BBScount];
+					this.BBSnumber = BBSnumberlist[BBScount];
 					this.BBSpeag=0;
 					this.SListPage.Text = "ページ:" + this.BBSpeag;
 					AccessBBSURL = AccessBBSURLdef;

@@ -16,6 +16,8 @@ namespace MMOBrother.Tests
 			ClickBoard(2);
 			Assert.AreEqual(10, Threads.Items.Count);
 			Assert.AreEqual("BBS:雑談", Field<ToolStripLabel>(form1, "BBSNamelabel").Text);
+			Click(form1, "SListToRight");
+			Assert.AreEqual(2, Threads.Items.Count);
 		}
 
 		[Test]
