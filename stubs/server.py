@@ -43,7 +43,7 @@ def bbs(path, query):
     threads = [(view, title, views, state, posts[view])
                for board, view, title, views, state in table('threads.tsv') if board == forum]
     if 'view' in query:
-        return thread_page(forum, query, threads)
+        return thread_page(query, threads)
     return list_page(forum, query, threads)
 
 
@@ -61,7 +61,7 @@ def list_page(forum, query, threads):
     return '<html><body><table>\n%s\n</table></body></html>' % '\n'.join(rows)
 
 
-def thread_page(forum, query, threads):
+def thread_page(query, threads):
     found = [t for t in threads if t[0] == query['view'][0]]
     if not found:
         return None
