@@ -6,6 +6,7 @@ using System.Net;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Diagnostics;
 
 namespace MMOBrother
@@ -457,7 +458,7 @@ namespace MMOBrother
 			TRcontent.Clear();
 			for (int i=0; i<timecount; i++)
 			{
-				trfirst = HTMLSource.IndexOf("<tr>",trend);
+				trfirst = HTMLSource.IndexOf("<tr",trend);
 				trend = HTMLSource.IndexOf("</tr>",trfirst);
 				TRcontent.Add(HTMLSource.Substring(trfirst,trend-trfirst));
 			}
@@ -644,7 +645,7 @@ namespace MMOBrother
 				{
 					npicture.Add("");
 				}
-				tagfirst = DDcontent[i].ToString().IndexOf("<div");
+				tagfirst = DDcontent[i].ToString().IndexOf("<div class=\"bbsimagespace\">");
 				if(tagfirst != -1)
 				{
 					tagfirst2 = DDcontent[i].ToString().IndexOf("<a href=\"");
@@ -708,8 +709,8 @@ namespace MMOBrother
 			for (int i=0; i<ncontent.Count; i++)
 			{
 				string lcontent = ncontent[i].ToString().ToLower();
-				int haab = lcontent.IndexOf("<script>");
-				if(haab != -1)
+				int haab = lcontent.IndexOf("<script");
+				if(haab != -1 || Regex.IsMatch(lcontent, "<[^>]*[\\s/\"']on[a-z]+\\s*="))
 				{
 					ncontent[i] = "強制あぼーん<br>問題のあるレスです。";
 				}

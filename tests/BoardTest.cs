@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -18,6 +19,12 @@ namespace MMOBrother.Tests
 			Assert.AreEqual("BBS:雑談", Field<ToolStripLabel>(form1, "BBSNamelabel").Text);
 			Click(form1, "SListToRight");
 			Assert.AreEqual(2, Threads.Items.Count);
+
+			ArrayList titles = new ArrayList();
+			string html = form1.HTMLDL(form1.BBSURL[0]).Replace("<tr><td", "<tr class=\"odd\"><td");
+			form1.ThreadListDataCreate(html, new ArrayList(), titles, new ArrayList(), new ArrayList(), new ArrayList(), new ArrayList());
+			Assert.AreEqual(10, titles.Count);
+			Assert.AreEqual("初心者歓迎の雑談スレ", titles[0]);
 		}
 
 		[Test]

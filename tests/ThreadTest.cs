@@ -25,6 +25,14 @@ namespace MMOBrother.Tests
 			StringAssert.Contains("終了したスレッドのスレッドです。", html);
 			StringAssert.Contains("このスレッドは終了しています。", html);
 			StringAssert.DoesNotContain("name=\"form1\"", html);
+
+			// A div that is not the picture block, a script tag with attributes, an event handler.
+			html = form1.HTMLDL(Field<string>(form1, "AccessURL")).Replace("終了したスレッドのスレッドです。", "<div align=\"center\">中央</div>");
+			html = html.Replace("</dl>", "<dt><span class=\"num\">3</span> <span class=\"name\">名前a</span> - 2026/12/10 <span class=\"resid\">ID:a</span></dt><dd><SCRIPT type=\"text/javascript\"></script></dd>\n"
+				+ "<dt><span class=\"num\">4</span> <span class=\"name\">名前b</span> - 2026/12/10 <span class=\"resid\">ID:b</span></dt><dd><b onclick=\"f()\">b</b></dd></dl>");
+			form1.ThreadDataCreate(html, form1.HTMLRnumber, form1.HTMLRname, form1.HTMLRtime, form1.HTMLRID, form1.HTMLRcontent, form1.HTMLRpicture, form1.HTMLRForm);
+			string aborn = "強制あぼーん<br>問題のあるレスです。";
+			CollectionAssert.AreEqual(new[] { "<div align=\"center\">中央</div>", ">>1 了解です。", aborn, aborn }, form1.HTMLRcontent);
 		}
 
 		[Test]
