@@ -387,7 +387,7 @@ namespace MMOBrother
 			for (int i=0; i<RFavoritesx.Count; i++)
 			{
 				int a = RFavoritesx[i].ToString().IndexOf("@");
-				int b = RFavoritesx[i].ToString().IndexOf("@",a+1);
+				int b = RFavoritesx[i].ToString().LastIndexOf("@");
 				RFavoritesName.Add(RFavoritesx[i].ToString().Substring(a+1,b-a-1));
 				RFavoritesURL.Add(RFavoritesx[i].ToString().Substring(b+1));
 				
@@ -1195,6 +1195,7 @@ namespace MMOBrother
 		private void RFavoritesList_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int selected = RFavoritesList.SelectedIndex;
+			if(selected == -1) return;
 			AccessURLdef = RFavoritesURL[selected].ToString();
 			AccessURL = AccessURLdef;
 			int URLActNoF = AccessURLdef.LastIndexOf("=");

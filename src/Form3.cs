@@ -230,10 +230,10 @@ namespace MMOBrother
 			}
 			for(int i = 0;i < RFavoritesx.Count;i++)
 			{
-				// A line with fewer than two "@" makes d fall before c or become -1. Substring
-				// then throws, so every line must keep this form.
+				// A line with fewer than two "@" makes d equal c or -1. Substring then throws, so
+				// every line must keep this form. The URL follows the last "@", so a name may hold one.
 				c = RFavoritesx[i].ToString().IndexOf("@");
-				int d = RFavoritesx[i].ToString().IndexOf("@",c + 1);
+				int d = RFavoritesx[i].ToString().LastIndexOf("@");
 				RFavoritesName.Add(RFavoritesx[i].ToString().Substring(c + 1,d - c - 1));
 				RFavoritesURL.Add(RFavoritesx[i].ToString().Substring(d + 1));
 			}
@@ -254,7 +254,7 @@ namespace MMOBrother
 				string ok = "[@abornOption]\r\n" + AbornOption + "\r\n[@PictureOption]\r\n" + PictureOption + "\r\n[@ResLine]\r\n" + ResLineOption + "\r\n";
 				sw.Write(ok);
 				sw.Close();	
-			abornlabel.Text = aborncombo.SelectedItem.ToString();
+			abornlabel.Text = "現在：" + aborncombo.SelectedItem.ToString();
 
 		}
 
@@ -275,7 +275,7 @@ namespace MMOBrother
 				string ok = "[@abornOption]\r\n" + AbornOption + "\r\n[@PictureOption]\r\n" + PictureOption + "\r\n[@ResLine]\r\n" + ResLineOption + "\r\n";
 				sw.Write(ok);
 				sw.Close();
-			Picturelabel.Text = Picturecombo.SelectedItem.ToString();
+			Picturelabel.Text = "現在：" + Picturecombo.SelectedItem.ToString();
 		}
 
 		private void NGIDOK_Click(object sender, System.EventArgs e)
