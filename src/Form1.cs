@@ -58,7 +58,7 @@ namespace MMOBrother
 											"",
 											"http://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?NewPage&forum=291"};
 		int[] BBSnumberlist = new int[]{105,292,0,387,57,0,107,106,0,207,649,0,291};
-		private int BBSpeag=0;
+		private int BBSpage=0;
 		private string AccessBBSURLdef;
 		private int BBSnumber;
 		private string AccessBBSURL;
@@ -173,7 +173,7 @@ namespace MMOBrother
 			string html = HTMLDL("http://wiki.example/d/%c0%a9%b8%c2%be%f0%ca%f3");
 			StartUpNGCheck(ver,html);
 			StartMess(html);
-			this.SListPage.Text = "ページ:" + this.BBSpeag;
+			this.SListPage.Text = "ページ:" + this.BBSpage;
 			NGLoad("設定/NG.txt");
 			OptionLoad("設定/Option.txt");
 			if (AbornOption == 0)
@@ -916,8 +916,8 @@ namespace MMOBrother
 					this.BBScount = BBSList.SelectedIndex;
 					AccessBBSURLdef = BBSURL[BBScount];
 					this.BBSnumber = BBSnumberlist[BBScount];
-					this.BBSpeag=0;
-					this.SListPage.Text = "ページ:" + this.BBSpeag;
+					this.BBSpage=0;
+					this.SListPage.Text = "ページ:" + this.BBSpage;
 					AccessBBSURL = AccessBBSURLdef;
 					HTMLSource = HTMLDL(AccessBBSURL);
 					ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
@@ -1048,7 +1048,7 @@ namespace MMOBrother
 		{
 			if(AccessBBSURLdef != null)
 			{
-				this.BBSpeag=0;
+				this.BBSpage=0;
 				AccessBBSURL = AccessBBSURLdef;
 				HTMLSource = HTMLDL(AccessBBSURL);
 				ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
@@ -1061,12 +1061,12 @@ namespace MMOBrother
 		{
 			if(AccessBBSURLdef != null)
 			{  
-				BBSpeag++;
-				AccessBBSURL = AccessBBSURLdef + "&page=" + BBSpeag;
+				BBSpage++;
+				AccessBBSURL = AccessBBSURLdef + "&page=" + BBSpage;
 				HTMLSource = HTMLDL(AccessBBSURL);
 				ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
 				ThreadListUpd();
-				this.SListPage.Text = "ページ:" + BBSpeag;
+				this.SListPage.Text = "ページ:" + BBSpage;
 			}
 		}
 
@@ -1074,23 +1074,23 @@ namespace MMOBrother
 		{
 			if(AccessBBSURLdef != null)
 			{
-				BBSpeag--;
-				if(BBSpeag>0)
+				BBSpage--;
+				if(BBSpage>0)
 				{
-					AccessBBSURL = AccessBBSURLdef + "&page=" + BBSpeag;
+					AccessBBSURL = AccessBBSURLdef + "&page=" + BBSpage;
 					HTMLSource = HTMLDL(AccessBBSURL);
 					ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
 					ThreadListUpd();
-					this.SListPage.Text = "ページ:" + BBSpeag;
+					this.SListPage.Text = "ページ:" + BBSpage;
 				}
 				else
 				{
-					this.BBSpeag=0;
+					this.BBSpage=0;
 					AccessBBSURL = AccessBBSURLdef;
 					HTMLSource = HTMLDL(AccessBBSURL);
 					ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
 					ThreadListUpd();
-					this.SListPage.Text = "ページ:" + BBSpeag;
+					this.SListPage.Text = "ページ:" + BBSpage;
 				}
 			}
 		}
