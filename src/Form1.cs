@@ -62,7 +62,7 @@ namespace MMOBrother
 		private string AccessBBSURLdef;
 		private int BBSnumber;
 		private string AccessBBSURL;
-		private int BBScount;
+		private int BBSindex;
 		
 		ColumnHeader SNo;
 		ColumnHeader Stime;
@@ -913,16 +913,16 @@ namespace MMOBrother
 			{
 				if(BBSURL[BBSList.SelectedIndex] != "")
 				{
-					this.BBScount = BBSList.SelectedIndex;
-					AccessBBSURLdef = BBSURL[BBScount];
-					this.BBSnumber = BBSnumberlist[BBScount];
+					this.BBSindex = BBSList.SelectedIndex;
+					AccessBBSURLdef = BBSURL[BBSindex];
+					this.BBSnumber = BBSnumberlist[BBSindex];
 					this.BBSpage=0;
 					this.SListPage.Text = "ページ:" + this.BBSpage;
 					AccessBBSURL = AccessBBSURLdef;
 					HTMLSource = HTMLDL(AccessBBSURL);
 					ThreadListDataCreate(HTMLSource,HTMLStime,HTMLStitle,HTMLSname,HTMLSRecount,HTMLSBrowse,HTMLSURL);
 					ThreadListUpd();
-					BBSNamelabel.Text = "BBS:" + BBSName[BBScount];
+					BBSNamelabel.Text = "BBS:" + BBSName[BBSindex];
 					BBSList.ClearSelected();
 					SList.Select();
 				}
@@ -1288,8 +1288,8 @@ namespace MMOBrother
 		{
 			Form2 form2 = new Form2();
 			form2.Show(this);
-			form2.nowurl = BBSNewThread[BBScount].ToString();
-			form2.webBrowser1.Navigate(BBSNewThread[BBScount].ToString());
+			form2.nowurl = BBSNewThread[BBSindex].ToString();
+			form2.webBrowser1.Navigate(BBSNewThread[BBSindex].ToString());
 		}
 
 
