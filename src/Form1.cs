@@ -148,7 +148,7 @@ namespace MMOBrother
 		private System.Windows.Forms.ToolStripLabel ResPictureOptionlabel;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
-		private System.Windows.Forms.ToolStripButton toolStripButton1;
+		private System.Windows.Forms.ToolStripButton NewThreadButton;
 		private System.Windows.Forms.WebBrowser ResBox;
 		private System.Windows.Forms.ToolStrip toolStrip3;
 
@@ -160,7 +160,7 @@ namespace MMOBrother
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
-		private System.Windows.Forms.ToolStripButton toolStripButton2;
+		private System.Windows.Forms.ToolStripButton SmallWindowButton;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator18;
 
 		public Form1()
@@ -1284,7 +1284,7 @@ namespace MMOBrother
 			e.Cancel = true;
 		}
 
-		private void toolStripButton1_Click(object sender, System.EventArgs e)
+		private void NewThreadButton_Click(object sender, System.EventArgs e)
 		{
 			Form2 form2 = new Form2();
 			form2.Show(this);
@@ -1347,7 +1347,7 @@ namespace MMOBrother
 			this.SListToRight = new System.Windows.Forms.ToolStripButton();
 			this.SListPage = new System.Windows.Forms.ToolStripLabel();
 			this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+			this.NewThreadButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
 			this.ResBox = new System.Windows.Forms.WebBrowser();
 			this.toolStrip2 = new System.Windows.Forms.ToolStrip();
@@ -1365,7 +1365,7 @@ namespace MMOBrother
 			this.SList = new System.Windows.Forms.ListView();
 			this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+			this.SmallWindowButton = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStrip1.SuspendLayout();
 			this.toolStrip3.SuspendLayout();
@@ -1407,7 +1407,7 @@ namespace MMOBrother
             this.toolStripSeparator10,
             this.ThreadSearchButton,
             this.toolStripSeparator15,
-            this.toolStripButton2,
+            this.SmallWindowButton,
             this.toolStripSeparator18,
             this.GoToWiki,
             this.toolStripSeparator17});
@@ -1616,7 +1616,7 @@ namespace MMOBrother
             this.SListToRight,
             this.SListPage,
             this.toolStripSeparator13,
-            this.toolStripButton1,
+            this.NewThreadButton,
             this.toolStripSeparator14});
 			this.toolStrip4.Location = new System.Drawing.Point(137, 29);
 			this.toolStrip4.Name = "toolStrip4";
@@ -1692,15 +1692,15 @@ namespace MMOBrother
 			this.toolStripSeparator13.Name = "toolStripSeparator13";
 			this.toolStripSeparator13.Size = new System.Drawing.Size(6, 25);
 			// 
-			// toolStripButton1
+			// NewThreadButton
 			// 
-			this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-			this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-			this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton1.Name = "toolStripButton1";
-			this.toolStripButton1.Size = new System.Drawing.Size(108, 22);
-			this.toolStripButton1.Text = "スレッド新規作成";
-			this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.NewThreadButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.NewThreadButton.Image = ((System.Drawing.Image)(resources.GetObject("NewThreadButton.Image")));
+			this.NewThreadButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.NewThreadButton.Name = "NewThreadButton";
+			this.NewThreadButton.Size = new System.Drawing.Size(108, 22);
+			this.NewThreadButton.Text = "スレッド新規作成";
+			this.NewThreadButton.Click += new System.EventHandler(this.NewThreadButton_Click);
 			// 
 			// toolStripSeparator14
 			// 
@@ -1889,15 +1889,15 @@ namespace MMOBrother
 			this.toolStripSeparator17.Name = "toolStripSeparator17";
 			this.toolStripSeparator17.Size = new System.Drawing.Size(6, 26);
 			// 
-			// toolStripButton2
+			// SmallWindowButton
 			// 
-			this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-			this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-			this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton2.Name = "toolStripButton2";
-			this.toolStripButton2.Size = new System.Drawing.Size(36, 23);
-			this.toolStripButton2.Text = "小窓";
-			this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.SmallWindowButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.SmallWindowButton.Image = ((System.Drawing.Image)(resources.GetObject("SmallWindowButton.Image")));
+			this.SmallWindowButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.SmallWindowButton.Name = "SmallWindowButton";
+			this.SmallWindowButton.Size = new System.Drawing.Size(36, 23);
+			this.SmallWindowButton.Text = "小窓";
+			this.SmallWindowButton.Click += new System.EventHandler(this.SmallWindowButton_Click);
 			// 
 			// toolStripSeparator18
 			// 
@@ -1935,7 +1935,7 @@ namespace MMOBrother
 
 		}
 
-		private void toolStripButton2_Click(object sender, System.EventArgs e)
+		private void SmallWindowButton_Click(object sender, System.EventArgs e)
 		{
 			Form2 form2 = new Form2();
 			form2.Show(this);
