@@ -327,7 +327,7 @@ namespace MMOBrother
 			sw.Close();
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void SetClose_Click(object sender, System.EventArgs e)
 		{
 			string NGtext = "";
 			NGtext = NGtext + "[@NGID]\r\n";
@@ -351,7 +351,7 @@ namespace MMOBrother
 			Close();			
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void NoSetClose_Click(object sender, System.EventArgs e)
 		{
 			DialogResult result = MessageBox.Show("保存せず終了しますか？","警告",MessageBoxButtons.YesNo);
 			if(result == DialogResult.Yes)
@@ -450,7 +450,7 @@ namespace MMOBrother
 		/// Writes the default options (aborn 0, picture 1, line 0) and reads them back, so the
 		/// fields and labels show the file's contents.
 		/// </summary>
-		private void toolStripButton1_Click(object sender, System.EventArgs e)
+		private void OptionClear_Click(object sender, System.EventArgs e)
 		{
 			DialogResult result = MessageBox.Show("初期化しますか？","警告",MessageBoxButtons.YesNo);
 			if(result == DialogResult.Yes)
@@ -531,7 +531,7 @@ namespace MMOBrother
 		/// Resets all three files to their defaults, then reloads each one, so the fields, lists
 		/// and labels match what was just written.
 		/// </summary>
-		private void toolStripButton2_Click(object sender, System.EventArgs e)
+		private void AllOptionClear_Click(object sender, System.EventArgs e)
 		{
 			DialogResult result = MessageBox.Show("初期化しますか？","警告",MessageBoxButtons.YesNo);
 			if(result == DialogResult.Yes)
@@ -938,7 +938,7 @@ namespace MMOBrother
 			this.SetClose.TabIndex = 4;
 			this.SetClose.Text = "保存して閉じる";
 			this.SetClose.UseVisualStyleBackColor = true;
-			this.SetClose.Click += new System.EventHandler(this.button1_Click);
+			this.SetClose.Click += new System.EventHandler(this.SetClose_Click);
 			// NoSetClose
 			this.NoSetClose.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.NoSetClose.Location = new System.Drawing.Point(578, 447);
@@ -947,7 +947,7 @@ namespace MMOBrother
 			this.NoSetClose.TabIndex = 5;
 			this.NoSetClose.Text = "キャンセル";
 			this.NoSetClose.UseVisualStyleBackColor = true;
-			this.NoSetClose.Click += new System.EventHandler(this.button2_Click);
+			this.NoSetClose.Click += new System.EventHandler(this.NoSetClose_Click);
 			// toolStrip1
 			this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.OptionClear,
@@ -970,7 +970,7 @@ namespace MMOBrother
 			this.OptionClear.Name = "OptionClear";
 			this.OptionClear.Size = new System.Drawing.Size(108, 22);
 			this.OptionClear.Text = "オプション初期化";
-			this.OptionClear.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.OptionClear.Click += new System.EventHandler(this.OptionClear_Click);
 			// toolStripSeparator1
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
@@ -992,7 +992,7 @@ namespace MMOBrother
 			this.AllOptionClear.Name = "AllOptionClear";
 			this.AllOptionClear.Size = new System.Drawing.Size(60, 22);
 			this.AllOptionClear.Text = "全初期化";
-			this.AllOptionClear.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.AllOptionClear.Click += new System.EventHandler(this.AllOptionClear_Click);
 			// groupBox5
 			this.groupBox5.Controls.Add(this.PictureOK);
 			this.groupBox5.Controls.Add(this.Picturelabel);
