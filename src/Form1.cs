@@ -454,9 +454,9 @@ namespace MMOBrother
 			//個タグ処理
 			int trfirst = 0;
 			int trend = 0;
-			int timecount = CountChar(HTMLSource,"<tr");
+			int trcount = CountChar(HTMLSource,"<tr");
 			TRcontent.Clear();
-			for (int i=0; i<timecount; i++)
+			for (int i=0; i<trcount; i++)
 			{
 				trfirst = HTMLSource.IndexOf("<tr",trend);
 				trend = HTMLSource.IndexOf("</tr>",trfirst);
@@ -521,22 +521,22 @@ namespace MMOBrother
 			}
 			for (int i=0; i<nname.Count; i++)
 			{
-				int motelength = 0;
-				motelength = nname[i].ToString().LastIndexOf("<b>");
-				if (motelength != -1)
+				int bfirst = 0;
+				bfirst = nname[i].ToString().LastIndexOf("<b>");
+				if (bfirst != -1)
 				{
-					string returncontent1 = nname[i].ToString().Substring(0,motelength);
-					string returncontent2 = nname[i].ToString().Substring(motelength+3);
+					string returncontent1 = nname[i].ToString().Substring(0,bfirst);
+					string returncontent2 = nname[i].ToString().Substring(bfirst+3);
 					nname[i] = returncontent1 + returncontent2;
 				}
 			}
 			for (int i=0; i<nname.Count; i++)
 			{
-				int motelength = 0;
-				motelength = nname[i].ToString().LastIndexOf("</b>");
-				if (motelength != -1)
+				int bfirst = 0;
+				bfirst = nname[i].ToString().LastIndexOf("</b>");
+				if (bfirst != -1)
 				{
-					nname[i] = nname[i].ToString().Substring(0,motelength);
+					nname[i] = nname[i].ToString().Substring(0,bfirst);
 				}
 			}
 		}
@@ -590,22 +590,22 @@ namespace MMOBrother
 			}
 			for (int i=0; i<nname.Count; i++)
 			{
-				int motelength = 0;
-				motelength = nname[i].ToString().LastIndexOf("<b>");
-				if (motelength != -1)
+				int bfirst = 0;
+				bfirst = nname[i].ToString().LastIndexOf("<b>");
+				if (bfirst != -1)
 				{
-					string returncontent1 = nname[i].ToString().Substring(0,motelength);
-					string returncontent2 = nname[i].ToString().Substring(motelength+3);
+					string returncontent1 = nname[i].ToString().Substring(0,bfirst);
+					string returncontent2 = nname[i].ToString().Substring(bfirst+3);
 					nname[i] = returncontent1 + returncontent2;
 				}
 			}
 			for (int i=0; i<nname.Count; i++)
 			{
-				int motelength = 0;
-				motelength = nname[i].ToString().LastIndexOf("</b>");
-				if (motelength != -1)
+				int bfirst = 0;
+				bfirst = nname[i].ToString().LastIndexOf("</b>");
+				if (bfirst != -1)
 				{
-					nname[i] = nname[i].ToString().Substring(0,motelength);
+					nname[i] = nname[i].ToString().Substring(0,bfirst);
 				}
 			}
 
@@ -709,8 +709,8 @@ namespace MMOBrother
 			for (int i=0; i<ncontent.Count; i++)
 			{
 				string lcontent = ncontent[i].ToString().ToLower();
-				int haab = lcontent.IndexOf("<script");
-				if(haab != -1 || Regex.IsMatch(lcontent, "<[^>]*[\\s/\"']on[a-z]+\\s*="))
+				int scriptfound = lcontent.IndexOf("<script");
+				if(scriptfound != -1 || Regex.IsMatch(lcontent, "<[^>]*[\\s/\"']on[a-z]+\\s*="))
 				{
 					ncontent[i] = "強制あぼーん<br>問題のあるレスです。";
 				}
@@ -895,17 +895,16 @@ namespace MMOBrother
 
 		public int CountChar(string s , string c)
 		{
-			int flag = 0;
-			int jf = 0;
+			int count = 0;
 			int location  = 0;
-			while(flag == 0)
+			while(true)
 			{
 				location = s.IndexOf(c,location);
 				if(location == -1){break;}
 				location++;
-				jf++;
+				count++;
 			}
-			return jf;
+			return count;
 		}
 		private void BBSList_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -1260,8 +1259,8 @@ namespace MMOBrother
 		{
 			System.Windows.Forms.WebBrowser wkwb1 = (System.Windows.Forms.WebBrowser)sender;
 			string statustext = wkwb1.StatusText;
-			int bgcolorfound = statustext.IndexOf("ttp://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=");
-			if (bgcolorfound != -1)
+			int bbsfound = statustext.IndexOf("ttp://bbs.mmo-station.com/bbs/bbstalk/cbbs.cgi?forum=");
+			if (bbsfound != -1)
 			{
 				string HTMLRSource = HTMLDL(statustext);
 				ThreadDataCreate(HTMLRSource,HTMLRnumber,HTMLRname,HTMLRtime,HTMLRID,HTMLRcontent,HTMLRpicture,HTMLRForm);
