@@ -1175,10 +1175,8 @@ namespace MMOBrother
 			if(AccessURLdef != null)
 			{
 				FavoritesLoad("設定/お気に入り.txt");
-				string url = AccessURLdef;
-				string title = surename;
 				String codename = "";
-				RFavoritesx.Add("@" + title + "@" +url);
+				RFavoritesx.Add("@" + surename + "@" + AccessURLdef);
 				for (int i=0; i<RFavoritesx.Count; i++)
 				{
 					codename = codename + RFavoritesx[i].ToString() + "\r\n";
@@ -1287,8 +1285,8 @@ namespace MMOBrother
 		{
 			Form2 form2 = new Form2();
 			form2.Show(this);
-			form2.nowurl = BBSNewThread[BBSindex].ToString();
-			form2.webBrowser1.Navigate(BBSNewThread[BBSindex].ToString());
+			form2.nowurl = BBSNewThread[BBSindex];
+			form2.webBrowser1.Navigate(BBSNewThread[BBSindex]);
 		}
 
 

@@ -545,8 +545,7 @@ namespace MMOBrother
 				sw2.Write(ngz);
 				sw2.Close();
 				StreamWriter sw3 = new StreamWriter("設定/お気に入り.txt",false,System.Text.Encoding.GetEncoding("shift_jis"));
-				string cz = "";
-				sw3.Write(cz);
+				sw3.Write("");
 				sw3.Close();
 				FavoriteslistBox.Items.Clear();
 				NGLoad("設定/NG.txt");
@@ -632,7 +631,7 @@ namespace MMOBrother
 					ok = ok + RFavoritesx[i].ToString() + "\r\n";
 				}
 				StreamWriter sw = new StreamWriter("設定/お気に入り.txt",false,System.Text.Encoding.GetEncoding("shift_jis"));
-				sw.Write(ok.ToString());
+				sw.Write(ok);
 				sw.Close();
 				FavoriteslistBox.Items.Clear();
 				RFavoritesURL.Clear();
@@ -691,8 +690,7 @@ namespace MMOBrother
 			if(result == DialogResult.Yes)
 			{
 				StreamWriter sw = new StreamWriter("設定/お気に入り.txt",false,System.Text.Encoding.GetEncoding("shift_jis"));
-				string c = "";
-				sw.Write(c);
+				sw.Write("");
 				sw.Close();
 				FavoriteslistBox.Items.Clear();
 			}
