@@ -404,7 +404,7 @@ namespace MMOBrother
 		public string HTMLDL(string url)
 		{
 			WebClient wc = new WebClient();
-			wc.Encoding = System.Text.Encoding.GetEncoding(51932);
+			wc.Encoding = System.Text.Encoding.GetEncoding("euc-jp");
 			string html = wc.DownloadString(url);
 			wc.Dispose();
 			return html;
